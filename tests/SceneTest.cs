@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Invert.StateMachine;
 using UnityEngine;
 using Xunit;
 
@@ -22,6 +23,15 @@ public abstract class SceneTest
     protected static T Place<T>() where T : MonoBehaviour
     {
         return new GameObject(typeof(T).Name).AddComponent<T>();
+    }
+
+    /// <summary>
+    /// Logs the state before entering it, so that the log shows which state ran which hooks.
+    /// </summary>
+    protected static void Enter(Property<State> machine, State state)
+    {
+        Hooks.Add(state.GetType().Name + ":");
+        machine.Value = state;
     }
 }
 

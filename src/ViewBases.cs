@@ -1,7 +1,7 @@
 /*
  * The view bases that the generated XViewViewBase classes derive from: each names the view-model
  * type it accepts and reads ViewModelObject as that type. CreateModel and Bind come from the
- * classes above them.
+ * classes that derive from them.
  */
 
 public abstract class AutoCharacterViewBase : ViewBase

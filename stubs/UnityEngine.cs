@@ -53,6 +53,10 @@ namespace UnityEngine
         public static void Destroy(GameObject gameObject)
         {
             if (!Live.Remove(gameObject)) return;
+            foreach (Transform child in gameObject.transform)
+            {
+                Destroy(child.gameObject);
+            }
             gameObject.transform.parent = null;
             foreach (var component in gameObject.Components)
             {

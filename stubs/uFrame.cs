@@ -259,7 +259,9 @@ public abstract class ViewBase : MonoBehaviour
         }
         NotifyCollectionChangedEventHandler handler = (sender, e) =>
         {
-            foreach (ViewModel item in e.OldItems ?? new T[0])
+            if (e.Action == NotifyCollectionChangedAction.Move) return;
+            var oldItems = e.Action == NotifyCollectionChangedAction.Reset ? new List<ViewModel>(views.Keys) : e.OldItems;
+            foreach (ViewModel item in oldItems ?? new T[0])
             {
                 var view = views[item];
                 views.Remove(item);

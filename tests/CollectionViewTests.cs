@@ -118,4 +118,36 @@ public class CollectionViewTests : SceneTest
         placed.Enemy._HealthProperty.Value = 2;
         Assert.Contains("Health 2", Hooks.Log);
     }
+
+    [Fact]
+    public void MovingAnEnemyKeepsItsViewAndClearingTheEnemiesRemovesEveryView()
+    {
+        var wave = Place<SpawnWaveRecorder>();
+        FrameLoop.Run();
+        var enemies = wave.SpawnWave._EnemyProperty;
+        enemies.Add(new EnemyViewModel());
+        enemies.Add(new EnemyViewModel());
+        var views = Hooks.Added.ToArray();
+        enemies.Move(0, 1);
+        Assert.Empty(Hooks.Removed);
+        Assert.Equal(views, Hooks.Added);
+
+        enemies.Clear();
+        Assert.Equal(views, Hooks.Removed);
+        Assert.Equal(0, wave.transform.childCount);
+    }
+
+    [Fact]
+    public void DestroyingAWaveDestroysItsEnemyViews()
+    {
+        var wave = Place<SpawnWaveRecorder>();
+        FrameLoop.Run();
+        var enemy = new EnemyViewModel();
+        wave.SpawnWave._EnemyProperty.Add(enemy);
+        FrameLoop.Run();
+        Hooks.Log.Clear();
+        GameObject.Destroy(wave.gameObject);
+        enemy._HealthProperty.Value = 3;
+        Assert.Empty(Hooks.Log);
+    }
 }
